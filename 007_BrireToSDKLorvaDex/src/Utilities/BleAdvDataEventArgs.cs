@@ -1,0 +1,28 @@
+/*
+ * Carries a Bluetooth Low Energy advertisement event: a device identifier, a meter key and the
+ * advertised data. Each is held in a private field and assigned through a write-only property; no
+ * constructor sets them, so each starts at its type's default value until set.
+ */
+using BrireTo.SDK.LorvaDex.Interface;
+using System;
+
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    /// <summary>   Additional information for BLE advertise data events. </summary>
+    public class BleAdvDataEventArgs : EventArgs
+    {
+        private string _id;
+        private string _meterKey;
+        private LDBleAdvData _advData;
+
+        /// <summary>   Sets the identifier. </summary>
+        /// <value> The identifier. </value>
+        public string Id { set => _id = value; }
+        /// <summary>   Sets the meter key. </summary>
+        /// <value> The meter key. </value>
+        public string MeterKey { set => _meterKey = value; }
+        /// <summary>   Sets Advertising Data. </summary>
+        /// <value> Data describing the advertise. </value>
+        public LDBleAdvData AdvData { set => _advData = value; }
+    }
+}
