@@ -3,7 +3,7 @@ using NHibernate;
 using NHibernate.Cfg; 
 using NHibernate.Cfg.MappingSchema; 
 using NHibernate.Connection; 
-using NHibernate.Expression; 
+using NHibernate.Criterion; 
 using NHibernate.Dialect; 
 using NHibernate.Tool.hbm2ddl; 
 using NHibernate.Driver; 
