@@ -8,7 +8,7 @@ namespace System.Data.SQLite
     public class SolmetoCommon
     {
         /// <summary>
-        /// This base is the start of the DateTime range, used by the millisecond, day and
+        /// This base is the start of the DateTime range, used by the millisecond and
         /// minute-of-day conversions.
         /// </summary>
         public static readonly DateTime BaseDateTime = new DateTime(1, 1, 1);
@@ -239,9 +239,8 @@ namespace System.Data.SQLite
         /// <returns></returns>
         public static object GetDateTimeFromDays(int Days)
         {
-            // This counts days from 0001-01-01, not from the 2025 base used by
-            // GetDaysForDateFieldType.
-            return BaseDateTime.AddDays(Days);
+            // This reverses GetDaysForDateFieldType, counting days from the same 2025 base.
+            return BaseDateTime2025.AddDays(Days);
         }
 
         /// <summary>
