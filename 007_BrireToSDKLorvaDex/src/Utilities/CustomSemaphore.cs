@@ -48,6 +48,12 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             }
         }
 
+        /// <summary>   Waits for the lock and returns the life-span that releases it on Dispose. </summary>
+        public IDisposable Lock()
+        {
+            return new CriticalSectionLifeSpan(_mutex);
+        }
+
         #region Finalizers
         //---------------------------------------------------------------------------------------------------
         //   Finalizers
