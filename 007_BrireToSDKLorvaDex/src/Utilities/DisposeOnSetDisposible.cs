@@ -1,6 +1,6 @@
 /*
- * Holds one disposable element and disposes it when this wrapper is disposed. The setter only
- * stores a new element and does not dispose the previous one.
+ * Holds one disposable element and disposes it when this wrapper is disposed. The setter stores
+ * a new element and disposes the previous one.
  */
 using BrireTo.SDK.LorvaDex.Interface;
 using System;
@@ -17,7 +17,12 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         private T _element;
         public T Element
         {
-            set => _element = value;
+            set
+            {
+                var oldel = Interlocked.Exchange(ref _element, value);
+                if (oldel != null)
+                    oldel.Dispose();
+            }
         }
         #region IDisposable
         //-------------------------------------------------------------------------------------------------
