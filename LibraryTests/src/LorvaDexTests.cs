@@ -82,6 +82,8 @@ namespace LibraryTests
         public void ConvertersWriteDisplayStringsAndReadThemBack()
         {
             Assert.That(JsonConvert.SerializeObject(3.14159f, new FloatJsonConverter()), Is.EqualTo("\"3.14\""));
+            Assert.That(JsonConvert.SerializeObject(0.29f, new FloatJsonConverter()), Is.EqualTo("\"0.29\""));
+            Assert.That(JsonConvert.SerializeObject(30000000f, new FloatJsonConverter()), Is.EqualTo("\"30000000\""));
             Assert.That(JsonConvert.DeserializeObject<float>("\"2.5\"", new FloatJsonConverter()), Is.EqualTo(2.5f));
             Assert.That(JsonConvert.SerializeObject(3725, new IntToHHMMSSJsonConverter()), Is.EqualTo("\"01:02:05\""));
             Assert.That(JsonConvert.DeserializeObject<int>("\"01:02:05\"", new IntToHHMMSSJsonConverter()), Is.EqualTo(3725));
@@ -117,6 +119,17 @@ namespace LibraryTests
             holder.Dispose();
             holder.Dispose();
             Assert.That((first.Disposals, second.Disposals), Is.EqualTo((1, 1)));
+        }
+
+        [Test]
+        public void HandlersReadTheEventArguments()
+        {
+            var seen = new List<object>();
+            EventHandler<ProgressEventArgs> progress = (s, e) => seen.AddRange(new object[] { e.Message, e.Percent, e.Count, e.Total });
+            EventHandler<BleDataIdEventArgs> data = (s, e) => seen.AddRange(new object[] { e.Id, e.Data.Length, e.IsConnected, e.IsAdvertisingData });
+            progress(this, new ProgressEventArgs("download", 25, 3, 12));
+            data(this, new BleDataIdEventArgs { Id = "meter", Data = new byte[2], IsConnected = true });
+            Assert.That(seen, Is.EqualTo(new object[] { "download", 25, 3, 12, "meter", 2, true, false }));
         }
 
         [Test]

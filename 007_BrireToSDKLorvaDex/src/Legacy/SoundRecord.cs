@@ -1,7 +1,7 @@
 /*
  * Holds the settings and audio stream of one sound recording and writes them to an MFC-style
- * archive. Every field is filled only through write-only properties and read only by Serialize, so
- * all values must be set before Serialize runs. Serialize(IArchive) forwards to
+ * archive. Every field is filled through its property and read by Serialize, so all values must be
+ * set before Serialize runs. Serialize(IArchive) forwards to
  * Serialize(MfcArchive), which acts only when the archive is storing. In that case it writes the
  * wave stream with a fresh header when there is at least one channel, then the format fields in a
  * fixed order.
@@ -58,7 +58,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public AudioFormat Format { set => this.format = value; }
         public Stream DataStream { set => this.dataStream = value; }
 
-        public byte[] Data { get; } //!< raw data.
+        public byte[] Data { get; set; } //!< raw data.
 
 
         public long DataOffset { set => this.dataOffset = value; }
@@ -93,16 +93,16 @@ namespace BrireTo.SDK.LorvaDex.Legacy
                 }
                 // This sequence is the layout of the stored record, so inserting, removing or
                 // reordering any call changes the archive format.
-                ar.Serialize(out id);
-                ar.Serialize(out numSamples);
+                ar.Serialize(id);
+                ar.Serialize(numSamples);
                 ar.Serialize(channels);
                 ar.Serialize(bitsPerSample);
                 ar.Serialize(preRecord);
-                ar.Serialize(out type);
+                ar.Serialize(type);
                 ar.Write(0);
-                ar.Serialize(out sampleRate);
+                ar.Serialize(sampleRate);
                 ar.Write(Data);
-                    ar.Serialize(out dataOffset);
+                    ar.Serialize(dataOffset);
 
             }
         }

@@ -1,6 +1,6 @@
 /*
  * Carries a Bluetooth Low Energy advertisement event: a device identifier, a meter key and the
- * advertised data. Each is held in a private field and assigned through a write-only property; no
+ * advertised data. Each is held in a private field and assigned and read through its property; no
  * constructor sets them, so each starts at its type's default value until set.
  */
 using BrireTo.SDK.LorvaDex.Interface;
@@ -15,14 +15,14 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         private string _meterKey;
         private LDBleAdvData _advData;
 
-        /// <summary>   Sets the identifier. </summary>
+        /// <summary>   Gets or sets the identifier. </summary>
         /// <value> The identifier. </value>
-        public string Id { set => _id = value; }
-        /// <summary>   Sets the meter key. </summary>
+        public string Id { get => _id; set => _id = value; }
+        /// <summary>   Gets or sets the meter key. </summary>
         /// <value> The meter key. </value>
-        public string MeterKey { set => _meterKey = value; }
-        /// <summary>   Sets Advertising Data. </summary>
+        public string MeterKey { get => _meterKey; set => _meterKey = value; }
+        /// <summary>   Gets or sets Advertising Data. </summary>
         /// <value> Data describing the advertise. </value>
-        public LDBleAdvData AdvData { set => _advData = value; }
+        public LDBleAdvData AdvData { get => _advData; set => _advData = value; }
     }
 }

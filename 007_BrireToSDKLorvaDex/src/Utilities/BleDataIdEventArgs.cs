@@ -7,8 +7,8 @@ using System;
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
     /// <summary>
-    /// Every property is write-only and there is no constructor, so a new instance holds a null
-    /// payload, a null identifier and both flags false until the raiser assigns them.
+    /// There is no constructor, so a new instance holds a null payload, a null identifier and both
+    /// flags false until the raiser assigns them; handlers read them through the properties.
     /// </summary>
     public class BleDataIdEventArgs : EventArgs
     {
@@ -27,18 +27,18 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         //------------------------------------------------------------------------------------------------- 
         //   Properties 
         //------------------------------------------------------------------------------------------------- 
-        /// <summary>   Sets the data. </summary>
+        /// <summary>   Gets or sets the data. </summary>
         /// <value> The data. </value>
-        public byte[] Data { set => _data = value; }
-        /// <summary>   Sets the identifier. </summary>
+        public byte[] Data { get => _data; set => _data = value; }
+        /// <summary>   Gets or sets the identifier. </summary>
         /// <value> The identifier. </value>
-        public string Id { set => _id = value; }
-        /// <summary>   Sets a value indicating whether  this object is connected. </summary>
+        public string Id { get => _id; set => _id = value; }
+        /// <summary>   Gets or sets a value indicating whether  this object is connected. </summary>
         /// <value> True if this object is connected, false if not. </value>
-        public bool IsConnected { set => _isConnected = value; }
-        /// <summary>   Sets a value indicating whether  this object is advertising. </summary>
+        public bool IsConnected { get => _isConnected; set => _isConnected = value; }
+        /// <summary>   Gets or sets a value indicating whether  this object is advertising. </summary>
         /// <value> True if this object is advertising, false if not. </value>
-        public bool IsAdvertisingData { set => _isAdvertising = value; }
+        public bool IsAdvertisingData { get => _isAdvertising; set => _isAdvertising = value; }
         #endregion Properties
     }
 }

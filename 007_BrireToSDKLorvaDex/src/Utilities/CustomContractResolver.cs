@@ -48,12 +48,14 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             // types while the switch is off.
             if (_addUnits && converter != null)
             {
-                return new UnitSerializingConverter<TVal>(converter, () => 
+                // The wrapper is typed to the object type, so it accepts the values the inner
+                // converter writes and reads.
+                return (JsonConverter)Activator.CreateInstance(typeof(UnitSerializingConverter<>).MakeGenericType(objectType), converter, (Func<string>)(() =>
                 {
                     // The units lookup runs only when the wrapper asks for it, and yields null
                     // when the type carries no PdmUnitAttribute.
                     return UnitHelper.PdmUnitAttribute(objectType) is PdmUnitAttribute units ? units.Units : (string)null;
-                });
+                }));
             }
              return converter;
         }

@@ -47,10 +47,11 @@ namespace BrireTo.SDK.LorvaDex.Utilities
     {
         public override void WriteJson(JsonWriter writer, float value, JsonSerializer serializer)
         {
-            // Scales by 100 and truncates toward zero instead of rounding: 3.14159 becomes 314 and
-            // then 3.14, and -2.567 becomes -256 and then -2.56.
-            int var = (int)(value*100.0);
-            value = var / 100.0F;
+            // Truncates toward zero at two decimals instead of rounding, on the float's own decimal
+            // digits so that 0.29 stays 0.29: 3.14159 becomes 3.14 and -2.567 becomes -2.56. NaN and
+            // infinities are written as they are.
+            if (float.IsFinite(value))
+                value = (float)Math.Round((decimal)value, 2, MidpointRounding.ToZero);
             // Writes a string, not a JSON number; the 0.## format drops trailing zeros, so 2.50 is
             // written as 2.5, and formatting uses the current culture.
             writer.WriteValue($"{value:0.##}");

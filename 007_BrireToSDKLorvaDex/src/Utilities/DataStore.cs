@@ -132,8 +132,8 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         public void MonitorFile()
         {
             _monitoringFile = true;
-            // The watcher and its two subscriptions are built only on the first call; later calls
-            // just switch event raising back on.
+            // The watcher and its two subscriptions are built when none is held; later calls just
+            // switch event raising back on.
             if (_watcher == null)
             {
                 // FileSystemWatcher rejects a directory that is empty or does not exist, so the
@@ -168,13 +168,14 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         private void CleanUpWatcher()
         {
             // Disabling event raising first stops new watcher events before the watcher and both
-            // subscriptions are disposed.
+            // subscriptions are disposed; the watcher is dropped so MonitorFile can build a new one.
             if (_watcher != null)
             {
                 _watcher.EnableRaisingEvents = false;
                 _watcher.Dispose();
                 _watcherSubModifications?.Dispose();
                 _watcherSubRename?.Dispose();
+                _watcher = null;
             }
         }
     }

@@ -17,9 +17,9 @@ namespace BrireTo.SDK.LorvaDex.Utilities
     public static class DisplayableMetricHelpers
     {
         /// <summary>   True if the lookup table is loaded. </summary>
-        private static bool s_loaded = false;
+        private static volatile bool s_loaded = false;
         /// <summary>   True if is actively loading the buffer or not. </summary>
-        private static bool s_loading = false;
+        private static volatile bool s_loading = false;
         /// <summary>   The map lock. </summary>
         private static object s_lock = new object();
         private static void LoadMetricLookupEntries<T>(Type type,
@@ -70,15 +70,15 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         public static void LoadDisplayableMetrics()
         {
             if (s_loaded) return;
-            // A caller arriving while another thread is loading sleeps in 50 ms steps until the
-            // loaded flag is set.
+            // A caller arriving while another thread is loading sleeps in 50 ms steps until that
+            // load ends; when it failed, this caller loads under the lock itself.
             if (s_loading == true)
             {
-                while (s_loaded == false)
+                while (s_loading)
                 {
                     System.Threading.Thread.Sleep(50);
                 }
-                return;
+                if (s_loaded) return;
             }
             lock (s_lock)
             {
@@ -86,18 +86,24 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 // while this one waited.
                 if (s_loaded) return;
                 s_loading = true;
-                var recordImplementations = MetaTypes.GetInheritedClasses(typeof(ILDRecord));
-                foreach (var type in recordImplementations)
+                try
                 {
-                    // A type implementing both interfaces is registered in both tables.
-                    if (type.GetInterfaces().Any(x => typeof(IDisplayableCurveData<CurveHeader64>).IsAssignableFrom(x)))
-                        LoadMetricLookupEntries(type, CurveRegistryHelper<CurveHeader64>.Instance().AvailableValues);
-                    if (type.GetInterfaces().Any(x => typeof(IDisplayableCurveData<CurveHeader16>).IsAssignableFrom(x)))
-                        LoadMetricLookupEntries(type, CurveRegistryHelper<CurveHeader16>.Instance().AvailableValues);
+                    var recordImplementations = MetaTypes.GetInheritedClasses(typeof(ILDRecord));
+                    foreach (var type in recordImplementations)
+                    {
+                        // A type implementing both interfaces is registered in both tables.
+                        if (type.GetInterfaces().Any(x => typeof(IDisplayableCurveData<CurveHeader64>).IsAssignableFrom(x)))
+                            LoadMetricLookupEntries(type, CurveRegistryHelper<CurveHeader64>.Instance().AvailableValues);
+                        if (type.GetInterfaces().Any(x => typeof(IDisplayableCurveData<CurveHeader16>).IsAssignableFrom(x)))
+                            LoadMetricLookupEntries(type, CurveRegistryHelper<CurveHeader16>.Instance().AvailableValues);
+                    }
+                    s_loaded = true;
+                }
+                finally
+                {
+                    s_loading = false;
                 }
             }
-            s_loaded = true;
-            s_loading = false;
         }
     }
 }

@@ -1,7 +1,7 @@
 /*
  * Carries a progress report for event handlers: a message, a percent complete, and a count out of
- * a total. These are stored in private fields and set either by the constructor or through
- * write-only properties.
+ * a total. These are stored in private fields, set either by the constructor or through the
+ * properties, and read by handlers through the properties.
  */
 using System;
 
@@ -15,18 +15,18 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         private int _count;
         private int _total;
 
-        /// <summary>   Sets the progress message. </summary>
+        /// <summary>   Gets or sets the progress message. </summary>
         /// <value> The progress message. </value>
-        public string Message { set => _message = value; }
-        /// <summary>   Sets the percent complete. </summary>
+        public string Message { get => _message; set => _message = value; }
+        /// <summary>   Gets or sets the percent complete. </summary>
         /// <value> The percent complete. </value>
-        public int Percent { set => _percent = value; }
-        /// <summary>   Sets the count. </summary>
+        public int Percent { get => _percent; set => _percent = value; }
+        /// <summary>   Gets or sets the count. </summary>
         /// <value> The count. </value>
-        public int Count { set => _count = value; }
-        /// <summary>   Sets the total. </summary>
+        public int Count { get => _count; set => _count = value; }
+        /// <summary>   Gets or sets the total. </summary>
         /// <value> The total. </value>
-        public int Total { set => _total = value; }
+        public int Total { get => _total; set => _total = value; }
 
 
         /// <summary>   Initializes a new instance of the progress event args class. </summary>
