@@ -11,8 +11,7 @@ namespace LibraryTests
         {
             ISymmetricAlgorithm aes = new KiwiSyslogAes();
             aes.Initialize(passphrase, salt);
-            // Zero padding stays on the decrypted text.
-            return aes.Decrypt(ciphertext, iv).TrimEnd('\0');
+            return aes.Decrypt(ciphertext, iv);
         }
 
         [Test]

@@ -16,13 +16,14 @@ namespace ValteMex.KiwiSyslog.WebAccess.Cryptography.Implementation
         {
             m_Aes.IV = Convert.FromBase64String(iv);
             MemoryStream msDecrypt = new MemoryStream();
-            CryptoStream decStream = new CryptoStream(msDecrypt, m_Aes.CreateDecryptor(), CryptoStreamMode.Write);
+            using CryptoStream decStream = new CryptoStream(msDecrypt, m_Aes.CreateDecryptor(), CryptoStreamMode.Write);
             byte[] bytes = Convert.FromBase64String(ciphertext);
             decStream.Write(bytes, 0, bytes.Length);
             decStream.Flush();
             decStream.Close();
             UTF8Encoding utfd8 = new UTF8Encoding(false);
-            return utfd8.GetString(msDecrypt.ToArray());
+            // Encrypt pads with zero bytes, so they are taken off the text again.
+            return utfd8.GetString(msDecrypt.ToArray()).TrimEnd('\0');
         }
 
         public string Encrypt(string plaintext, string iv)
