@@ -14,9 +14,9 @@ namespace QuickStart.Console
 	{
 		public static void Main(string[] args)
 		{
-			// Only opens a session; the first call also builds the shared factory from the
-			// mapping.
-			SessionFactory.OpenSession();
+			// Only opens a session and closes it again; the first call also builds the shared
+			// factory from the mapping.
+			SessionFactory.OpenSession().Dispose();
 		}
 	}
 }
