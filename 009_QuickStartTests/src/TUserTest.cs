@@ -20,6 +20,12 @@ namespace QuickStart.Tests
             session = SessionFactory.OpenSession();
         }
 
+        [TearDown]
+        public void TearDown()
+        {
+            session.Dispose();
+        }
+
         [Test]
         public void TestMethod()
         {
