@@ -113,8 +113,7 @@ namespace System.Data.SQLite
         {
             // Building a new DateTime drops milliseconds and smaller ticks. It also resets Kind to
             // Unspecified.
-            DateTime DateTime2 = new DateTime(DateTime1.Year, DateTime1.Month, DateTime1.Day, DateTime1.Hour, DateTime1.Minute, DateTime1.Second);
-            return DateTime2.Ticks;
+            return new DateTime(DateTime1.Year, DateTime1.Month, DateTime1.Day, DateTime1.Hour, DateTime1.Minute, DateTime1.Second).Ticks;
         }
 
         /// <summary>
@@ -124,8 +123,7 @@ namespace System.Data.SQLite
         /// <returns></returns>
         public static long GetTicks_OnlyYearMonthDayHourMinute(DateTime DateTime1)
         {
-            DateTime DateTime2 = new DateTime(DateTime1.Year, DateTime1.Month, DateTime1.Day, DateTime1.Hour, DateTime1.Minute, 0);
-            return DateTime2.Ticks;
+            return new DateTime(DateTime1.Year, DateTime1.Month, DateTime1.Day, DateTime1.Hour, DateTime1.Minute, 0).Ticks;
         }
 
         /// <summary>
@@ -135,8 +133,7 @@ namespace System.Data.SQLite
         /// <returns></returns>
         public static long GetTicks_OnlyYearMonthDayHour(DateTime DateTime1)
         {
-            DateTime DateTime2 = new DateTime(DateTime1.Year, DateTime1.Month, DateTime1.Day, DateTime1.Hour, 0, 0);
-            return DateTime2.Ticks;
+            return new DateTime(DateTime1.Year, DateTime1.Month, DateTime1.Day, DateTime1.Hour, 0, 0).Ticks;
         }
 
         /// <summary>
@@ -146,8 +143,7 @@ namespace System.Data.SQLite
         /// <returns></returns>
         public static long GetTicks_OnlyYearMonthDay(DateTime DateTime1)
         {
-            DateTime DateTime2 = new DateTime(DateTime1.Year, DateTime1.Month, DateTime1.Day, 0, 0, 0);
-            return DateTime2.Ticks;
+            return new DateTime(DateTime1.Year, DateTime1.Month, DateTime1.Day, 0, 0, 0).Ticks;
         }
 
         /// <summary>
@@ -158,8 +154,7 @@ namespace System.Data.SQLite
         public static long GetTicks_OnlyYearMonth(DateTime DateTime1)
         {
             // The day is forced to 1, so every date in a month maps to the same ticks.
-            DateTime DateTime2 = new DateTime(DateTime1.Year, DateTime1.Month, 1, 0, 0, 0);
-            return DateTime2.Ticks;
+            return new DateTime(DateTime1.Year, DateTime1.Month, 1, 0, 0, 0).Ticks;
         }
 
         /// <summary>
@@ -169,8 +164,7 @@ namespace System.Data.SQLite
         /// <returns></returns>
         public static long GetTicks_OnlyYear(DateTime DateTime1)
         {
-            DateTime DateTime2 = new DateTime(DateTime1.Year, 1, 1, 0, 0, 0);
-            return DateTime2.Ticks;
+            return new DateTime(DateTime1.Year, 1, 1, 0, 0, 0).Ticks;
         }
 
         /// <summary>
@@ -193,7 +187,7 @@ namespace System.Data.SQLite
         public static object GetDateTimeFromTotalSeconds(long Time)
         {
             // This reverses GetSecondsForSecondFieldType, but precision is only to the second.
-            return BaseDateTime2025.AddSeconds((double)Time);
+            return BaseDateTime2025.AddSeconds(Time);
         }
 
         /// <summary>
@@ -217,7 +211,7 @@ namespace System.Data.SQLite
         {
             // This reverses GetMinutesForDateTimeFieldType, but any seconds dropped there are
             // lost.
-            return BaseDateTime2040.AddMinutes((double)Time);
+            return BaseDateTime2040.AddMinutes(Time);
         }
 
         /// <summary>
@@ -229,7 +223,7 @@ namespace System.Data.SQLite
         {
             // Days keeps whole days only and truncates toward zero, so part-days before the 2025
             // base also give 0.
-            return (int)(DateTime1 - BaseDateTime2025).Days;
+            return (DateTime1 - BaseDateTime2025).Days;
         }
 
         /// <summary>
