@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using ValteMex.KiwiSyslog.WebAccess.Cryptography.Interfaces;
@@ -21,9 +20,9 @@ namespace ValteMex.KiwiSyslog.WebAccess.Cryptography.Implementation
             decStream.Write(bytes, 0, bytes.Length);
             decStream.Flush();
             decStream.Close();
-            UTF8Encoding utfd8 = new UTF8Encoding(false);
+            UTF8Encoding utf8 = new UTF8Encoding(false);
             // Encrypt pads with zero bytes, so they are taken off the text again.
-            return utfd8.GetString(msDecrypt.ToArray()).TrimEnd('\0');
+            return utf8.GetString(msDecrypt.ToArray()).TrimEnd('\0');
         }
 
         public string Encrypt(string plaintext, string iv)
@@ -31,8 +30,8 @@ namespace ValteMex.KiwiSyslog.WebAccess.Cryptography.Implementation
             m_Aes.IV = Convert.FromBase64String(iv);
             MemoryStream msEncrypt = new MemoryStream();
             CryptoStream encStream = new CryptoStream(msEncrypt, m_Aes.CreateEncryptor(), CryptoStreamMode.Write);
-            UTF8Encoding utfd8 = new UTF8Encoding(false);
-            byte[] bytes = utfd8.GetBytes(plaintext);
+            UTF8Encoding utf8 = new UTF8Encoding(false);
+            byte[] bytes = utf8.GetBytes(plaintext);
             encStream.Write(bytes, 0, bytes.Length);
             encStream.FlushFinalBlock();
             encStream.Close();
@@ -47,7 +46,7 @@ namespace ValteMex.KiwiSyslog.WebAccess.Cryptography.Implementation
                 m_Aes = Aes.Create();
                 m_Aes.Padding = PaddingMode.Zeros;
                 m_Aes.Key = key.GetBytes(16); //128 128 / 8 =16
-                return Convert.ToBase64String(m_Aes.IV.ToArray());
+                return Convert.ToBase64String(m_Aes.IV);
             }
         }
 
@@ -58,7 +57,7 @@ namespace ValteMex.KiwiSyslog.WebAccess.Cryptography.Implementation
             {
                 rng.GetBytes(saltBytes);
             }
-            return Convert.ToBase64String(saltBytes.ToArray());
+            return Convert.ToBase64String(saltBytes);
         }
 
         public string GetDBPassPhrase { get { return ctDBPassPhrase; } }
