@@ -54,7 +54,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 {
                     // The units lookup runs only when the wrapper asks for it, and yields null
                     // when the type carries no PdmUnitAttribute.
-                    return UnitHelper.PdmUnitAttribute(objectType) is PdmUnitAttribute units ? units.Units : (string)null;
+                    return UnitHelper.PdmUnitAttribute(objectType) is PdmUnitAttribute units ? units.Units : null;
                 }));
             }
              return converter;

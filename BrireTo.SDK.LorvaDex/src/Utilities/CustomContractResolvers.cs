@@ -25,7 +25,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             _getUnits = getUnits ?? throw new ArgumentNullException(nameof(getUnits));
         }
 
-        #region Outerts
+        #region Overrides
         public override void WriteJson(JsonWriter writer, T value, JsonSerializer serializer)
         {
             _innerConverter.WriteJson(writer, value, serializer);
@@ -37,7 +37,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             // that returns null when T is a value type, throws here.
             return (T)_innerConverter.ReadJson(reader, objectType, existingValue, serializer);
         }
-        #endregion Outerts
+        #endregion Overrides
     }
 
     /// <summary>

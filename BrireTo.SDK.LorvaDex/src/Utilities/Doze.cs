@@ -14,8 +14,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         /// <param name="timeMs">   The time milliseconds. </param>
         public static void Delay(int timeMs)
         {
-            var doze = Observable.Timer(TimeSpan.FromMilliseconds(timeMs));
-            doze.Wait();
+            Observable.Timer(TimeSpan.FromMilliseconds(timeMs)).Wait();
         }
     }
 }

@@ -18,7 +18,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             // Type.GetType returns null when the name or assembly cannot be resolved, and the next
             // call then throws.
             var type = Type.GetType($"{qualifiedName}, {assembly}");
-            var tpr = type.InvokeMember("", System.Reflection.BindingFlags.CreateInstance,
+            type.InvokeMember("", System.Reflection.BindingFlags.CreateInstance,
                 null, null, args: args);
         }
     }
