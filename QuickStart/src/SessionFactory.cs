@@ -30,8 +30,7 @@ namespace QuickStart.Console
 		private static void ExportSchema(string[] files, bool exportschema) 
 		{
 			cfg = new Configuration();
-			int c = files.Length;
-			for (int i = 0; i < c; i++) 
+			for (int i = 0; i < files.Length; i++) 
 			{
 				// Resource names are prefixed with the assembly name, so "TUser.hbm.xml" loads as
 				// "QuickStart.TUser.hbm.xml".
@@ -40,10 +39,8 @@ namespace QuickStart.Console
 			dialect = Dialect.GetDialect();
 			if (exportschema) 
 			{
-				SchemaExport se = new 
-					SchemaExport(cfg);
 				// Only runs when exportschema is true, which the factory build never passes.
-				se.Create(true, true);
+				new SchemaExport(cfg).Create(true, true);
 			}
 			sessions = cfg.BuildSessionFactory();
 		}
